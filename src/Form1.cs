@@ -344,7 +344,7 @@ public static System.Collections.ArrayList timetable;
                 {
                     // 時間割全部初期化
 
-                    for (int k = 0; k < Convert.ToInt32(inif.IniReadValue("Class", "Num")); k++)
+                    for (int k = 0; k < Convert.ToInt32(inif.IniReadValue("Class", "Num")) + 1; k++)
                     {
                         timetable.Add(new TimeTableClass()
                         {
@@ -448,7 +448,7 @@ public static System.Collections.ArrayList timetable;
                               where tm.weekday == comboWeekday.SelectedIndex
                               orderby tm.kurasu, tm.hours
                               select tm.disp()).ToArray();
-            for (int j = 0; j < Convert.ToInt32(inif.IniReadValue("Class", "Num")); j++)
+            for (int j = 0; j < Convert.ToInt32(inif.IniReadValue("Class", "Num")) + 1; j++)
             {
                 for (int k = 0; k < 7; k++)
                 {
@@ -966,7 +966,7 @@ public static System.Collections.ArrayList timetable;
                 ChargeClass[] cc = (from chrgs in charge.Cast<ChargeClass>()
                                     where chrgs.serial == comboChargeA.SelectedIndex
                                     select chrgs).ToArray();
-                foreach (ChargeClass chg in charge)
+                foreach (ChargeClass chg in cc)
                 {
                     chours = chg.maxhours;
                 }
@@ -1074,7 +1074,7 @@ public static System.Collections.ArrayList timetable;
                 for (int j = 0; j < 7; j++)
                 {
                     // 時間割全部初期化
-                    for (int k = 0; k < Convert.ToInt32(inif.IniReadValue("Class", "Num")); k++)
+                    for (int k = 0; k < Convert.ToInt32(inif.IniReadValue("Class", "Num")) + 1; k++)
                     {
                         timetable.Add(new TimeTableClass()
                         {
