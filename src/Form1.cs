@@ -885,7 +885,6 @@ public static System.Collections.ArrayList timetable;
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter f =
                     new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 f.Binder = new TimeTableBinder();
-                timetable = null;
                 try
                 {
                     // 直列化された内容を元に戻す
