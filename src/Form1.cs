@@ -538,7 +538,7 @@ public static System.Collections.ArrayList timetable;
                 comboKamoku.SelectedIndex = -1;
 
                 timetableKamoku_Init();
-                timetableCharge_Init();
+                if (!checkCharge.Checked) timetableCharge_Init();
             }
         }
 
@@ -555,7 +555,7 @@ public static System.Collections.ArrayList timetable;
                 comboCharge.Visible = false;
                 comboCharge.SelectedIndex = -1;
 
-                timetableKamoku_Init();
+                if (!checkKamoku.Checked) timetableKamoku_Init();
                 timetableCharge_Init();
             }
             flexWeek.Refresh();
@@ -1009,7 +1009,7 @@ public static System.Collections.ArrayList timetable;
         **************************************************************************/
         private void buttonPrintFlex_Click(object sender, EventArgs e)
         {
-            this.flexClass.PrintGrid("クラス指定　時間割", C1.Win.C1FlexGrid.PrintGridFlags.FitToPageWidth, comboWeekday.SelectedItem + "　時間割", "");
+            this.flexClass.PrintGrid("クラス指定　時間割", C1.Win.C1FlexGrid.PrintGridFlags.FitToPageWidth, comboKurasu.SelectedItem + "　時間割", "");
 
         }
 
@@ -1043,6 +1043,7 @@ public static System.Collections.ArrayList timetable;
                                         where tm.weekday == weekNow
                                       & tm.hours == hourNow
                                       & tm.chargeName == chargeNow
+                                      & tm.kurasu != classNow
                                         select tm).ToArray();
                 if (tm1.Count() > 0)
                 {
