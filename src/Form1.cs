@@ -21,9 +21,9 @@ namespace TimeTable
         private SubClass SubClass1;
 
 
-        public bool[, ,] timetableKamoku; // 遠視クラス　遠視曜日　遠視時限
-        public int[, ,] timetablePlace; // 遠視クラス　遠視曜日　遠視時限
-        public bool[, ,] timetableCharge; // 遠視クラス　遠視曜日　遠視時限
+        public bool[, ,] timetableKamoku; // 添字クラス　添字曜日　添字時限
+        public int[, ,] timetablePlace; // 添字クラス　添字曜日　添字時限
+        public bool[, ,] timetableCharge; // 添字クラス　添字曜日　添字時限
         public string chours;
 
         /// <summary>
