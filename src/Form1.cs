@@ -327,13 +327,13 @@ public static System.Collections.ArrayList timetable;
             for (int i = 0; i < Convert.ToInt32(inif.IniReadValue("Place", "Num")) + 1; i++)
             {
                 string inistr = inif.IniReadValue("Place", Convert.ToString(i));
-                string inikamokustr = inistr.Split(',')[1];
+                string iniplacestr = inistr.Split(',')[1];
                 string shoryaku = inistr.Split(',')[0];
                 place.Add(new PlaceClass()
                 {
                     serial = i,
                     nameDef = shoryaku,
-                    name = inikamokustr
+                    name = iniplacestr
                 });
             }
 
